@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares nothing, so it keeps all of Boss12's behaviour unchanged.
+/// </summary>
+public class Boss17 : Boss12
+{
+}
