@@ -94,8 +94,8 @@ public class EnemyWave0 : EnemyWave {
 			{
 				enemies[currentShipIndex] = Instantiate(shipGift) as EnemyShip;
 				
-				// This branch runs only for types 3 and above, so the type 1 check never matches
-				// here.
+				// Type 1 has no case of its own and falls into this branch, where the check below
+				// gives it gift index 0.
 				if(currentWaveType == 1)
 					enemies[currentShipIndex].setGiftIndex(0);
 				else if(currentShipIndex % 2 == 0)
