@@ -26,7 +26,7 @@ public class EnemyWave0 : EnemyWave {
 			{
 				// Every five ships start a new column, and i % 5 picks the row, filling a 5-row
 				// grid column by column.
-				nextX = posX[(int) i / 5];
+				nextX = posX[i / 5];
 				// Three waypoints: enter from the right at an alternating row, cross to x -1, then
 				// settle in the grid slot.
 				posMatrix[i] = new Vector3[]{
@@ -48,7 +48,7 @@ public class EnemyWave0 : EnemyWave {
 			
 			for (int i = 0; i < maxShip; i++)
 			{
-				nextX = posX[(int) i / 5];
+				nextX = posX[i / 5];
 				// Two waypoints: start at x 0 on the mirrored row, then move into the grid slot.
 				posMatrix[i] = new Vector3[]{
 					new Vector3(0.0f,posY[i % 5] * -1, 0.0f),
@@ -73,7 +73,7 @@ public class EnemyWave0 : EnemyWave {
 			int[] ship2Ships = {1,8,9,10,13};
 			if(isInArray(currentShipIndex, giftShip))
 			{
-				enemies[currentShipIndex] = Instantiate(shipGift) as EnemyShip;
+				enemies[currentShipIndex] = Instantiate(shipGift);
 				if(currentWaveType == 0)
 					enemies[currentShipIndex].setGiftIndex(2);
 				else if(currentShipIndex % 2 != 0)
@@ -82,9 +82,9 @@ public class EnemyWave0 : EnemyWave {
 					enemies[currentShipIndex].setGiftIndex(1);
 			}
 			else if(isInArray(currentShipIndex, ship2Ships))
-				enemies[currentShipIndex] = Instantiate(ship2) as EnemyShip;
+				enemies[currentShipIndex] = Instantiate(ship2);
 			else
-				enemies[currentShipIndex] = Instantiate(ship1) as EnemyShip;
+				enemies[currentShipIndex] = Instantiate(ship1);
 			break;
 		case 3:
 		default:
@@ -92,7 +92,7 @@ public class EnemyWave0 : EnemyWave {
 			ship2Ships = new int[]{1,3,5,7,9};
 			if(isInArray(currentShipIndex, giftShip))
 			{
-				enemies[currentShipIndex] = Instantiate(shipGift) as EnemyShip;
+				enemies[currentShipIndex] = Instantiate(shipGift);
 				
 				// Type 1 has no case of its own and falls into this branch, where the check below
 				// gives it gift index 0.
@@ -104,9 +104,9 @@ public class EnemyWave0 : EnemyWave {
 					enemies[currentShipIndex].setGiftIndex(1);
 			}
 			else if(isInArray(currentShipIndex, ship2Ships))
-				enemies[currentShipIndex] = Instantiate(ship2) as EnemyShip;
+				enemies[currentShipIndex] = Instantiate(ship2);
 			else
-				enemies[currentShipIndex] = Instantiate(ship1) as EnemyShip;
+				enemies[currentShipIndex] = Instantiate(ship1);
 			break;
 		}
 		
