@@ -19,8 +19,8 @@ public class EnemyWave0 : EnemyWave {
 			float[] posY = {2.8f, 1.4f, 0.0f, -1.4f, -2.8f};
 			// Columns are 2 units apart, so index i / 5 picks one of four columns; maxShip above
 			// 20 would run past posX.
-			float[] posX = {offset,offset + 2 * 1.0f, offset + 4 * 1.0f, offset + 6 * 1.0f};
-			float nextX = posX[0];
+			float[] posX = {offset,offset + 2, offset + 4, offset + 6};
+			float nextX;
 			
 			for (int i = 0; i < maxShip; i++)
 			{
@@ -43,8 +43,7 @@ public class EnemyWave0 : EnemyWave {
 			
 			offset = 0.0f;
 			posY = new float[]{2.8f, 1.4f, 0.0f, -1.4f, -2.8f};
-			posX = new float[]{offset,offset + 2 * 1.0f, offset + 4 * 1.0f, offset + 6 * 1.0f};
-			nextX = posX[0];
+			posX = new float[]{offset,offset + 2, offset + 4, offset + 6};
 			
 			for (int i = 0; i < maxShip; i++)
 			{
