@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class BackGround : MonoBehaviour
 {
@@ -59,24 +58,21 @@ public class BackGround : MonoBehaviour
         if (currentBg > maxBackground)
             currentBg = 0;
         String name = "bg" + currentBg;
-        Sprite s;
-        s = Resources.Load(name, typeof(Sprite)) as Sprite;
+        Sprite s = Resources.Load(name, typeof(Sprite)) as Sprite;
         sbg.sprite = s;
         sbg1.sprite = s;
     }
 
     public void setBackground(int bgIndex)
     {
-        int n = bgIndex;
         // Index 0 keeps the current sprite; larger indices wrap, e.g. 5 with maxBackground 3 loads
         // "bg/2".
-        if (n == 0)
+        if (bgIndex == 0)
             return;
-        if (n > maxBackground )
-            n = n % maxBackground;
-        String name = "bg/" + n;
-        Sprite s;
-        s = Resources.Load(name, typeof(Sprite)) as Sprite;
+        if (bgIndex > maxBackground )
+            bgIndex = bgIndex % maxBackground;
+        String name = "bg/" + bgIndex;
+        Sprite s = Resources.Load(name, typeof(Sprite)) as Sprite;
         sbg.sprite = s;
         sbg1.sprite = s;
     }
